@@ -26,3 +26,26 @@ public class SaveTests
         File.Delete(SaverXML.file_steam);
     }
 }
+
+public class ContinueTests
+{
+    [Fact]
+    public void MenuLoadsTheSaveAndContinueOpensTheSavedLevel()
+    {
+        Play.Start(0);
+        Assert.True(File.Exists(SaverXML.file_steam));
+
+        Play.Start(0, level: 2, saved: true);
+        CAMScript.Level_Index = 0;
+        Goold.MyGoold = 0;
+        UnityEngine.Engine.Load(0);
+        Play.Frames(1);
+        Assert.Equal(2, CAMScript.Level_Index);
+        Play.Click("Continue");
+        Play.Frames(1);
+        Assert.NotNull(Play.Find("Block_1_5"));
+        CAMScript.Level_Index = 0;
+        SaverXML.Load_Builder_XML();
+        Assert.Equal(2, CAMScript.Level_Index);
+    }
+}

@@ -40,7 +40,7 @@ namespace UnityEngine
         /// <summary>The object's own flag; its parents' flags are not read.</summary>
         public bool active { get; private set; } = true;
 
-        internal bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
         {
