@@ -116,7 +116,9 @@ public static class Scenes
         level.jelenet.SetActive(false);
         level.SartObj = new GameObject("Start");
         level.Szem_ = new GameObject("Szem");
+        level.Szem_.AddComponent<Felvesz>();
         level.Terkep_ = new GameObject("Terkep");
+        level.Terkep_.AddComponent<Felvesz>();
         level.SzemCam = new GameObject("SzemCam");
         level.SzemCam.SetActive(false);
         level.TerkepCam = new GameObject("TerkepCam");

@@ -100,6 +100,7 @@ public class Avatar : MonoBehaviour
         {
             a_source.PlayOneShot(halal_hang);
             meghalt = true;
+            CAMScript.halal = true;
         }
         if (Megy > 0)
         {
@@ -157,6 +158,11 @@ public class Avatar : MonoBehaviour
             CAMScript.Level_Index++;
             Debug.Log("Level_" + CAMScript.Level_Index);
             Arnyalak.SetActive(false);
+        }
+        // The prologue's pentagram is the gate to the first level.
+        if (col.gameObject.name == "pentagram")
+        {
+            Application.LoadLevel(1);
         }
     }
    

@@ -268,6 +268,13 @@ public class CAMScript : MonoBehaviour {
         // this a restart of the same level.
         if (BLevel_index != Level_Index||halal)//Új szint 
         {
+            // Past the last level the menu scene opens with the ending text.
+            if (Level_Index == LevelTexture.Length)
+            {
+                Menu.jatekveg = true;
+                Application.LoadLevel(0);
+                return;
+            }
             // Shadows from the previous level are destroyed before the save and rebuild.
             if (BookV.arnyalakok!=null)
             {
@@ -304,6 +311,7 @@ public class CAMScript : MonoBehaviour {
                 //-------epelme---Stamina---
                 Avatar.Epelme=100f;
                 Avatar.Stamina= 100f;
+                Avatar.Megy = 0;
                 
                 Terkep_.SetActive(true);
                 // Reads KBlock_list filled by CreateLevel just above, so it must stay after the

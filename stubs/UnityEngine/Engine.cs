@@ -174,7 +174,15 @@ namespace UnityEngine
                 method = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 methods[(script.GetType(), message)] = method;
             }
-            method?.Invoke(script, method.GetParameters().Length == 0 ? null : args);
+            try
+            {
+                method?.Invoke(script, method.GetParameters().Length == 0 ? null : args);
+            }
+            catch (TargetInvocationException e)
+            {
+                // As in the engine, a script's exception is logged and the frame goes on.
+                Print("exception in " + script.GetType().Name + "." + message + ": " + e.InnerException);
+            }
         }
 
         static void Remove(GameObject go)
