@@ -5,6 +5,31 @@ using Xunit;
 public class LevelSwitchTests
 {
     [Fact]
+    public void KeyLBuildsTheNextLevelAfterClearingTheLast()
+    {
+        Play.Start(1, level: 3);
+        Play.Tap("Konyv");
+        Play.Tap("Szem");
+        Avatar.Epelme = 40;
+        Avatar.Stamina = 30;
+        Engine.Frame("l");
+        Play.Frames(1);
+        Assert.Equal(4, CAMScript.Level_Index);
+        Assert.Null(BookV.arnyalakok);
+        Assert.DoesNotContain(Engine.Objects, o => o.name == "Arnyalak" && o.activeInHierarchy);
+        Assert.False(BookV.Konyv_felszedve);
+        Assert.Null(Play.Find("Blockk_Pajaveg"));
+        Assert.Single(Engine.Objects, o => o.name == "Block_1_5");
+        Assert.Equal("Placeholder thought 0 (shown at level 4).", CAMScript.LovecraftSzoveg);
+        Assert.Equal(100, Avatar.Epelme);
+        Assert.Equal(100, Avatar.Stamina);
+        Assert.Contains(Play.Find("Szem").transform.position, CAMScript.KBlock_list);
+        CAMScript.Level_Index = 0;
+        SaverXML.Load_Builder_XML();
+        Assert.Equal(4, CAMScript.Level_Index);
+    }
+
+    [Fact]
     public void DeathRestartsTheSameLevelAndTheAvatarWalksAgain()
     {
         Play.Start(1, level: 2);
