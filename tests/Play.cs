@@ -5,15 +5,11 @@ using UnityEngine;
 /// <summary>Starts the example's scenes with the game's static state reset, and gives them input.</summary>
 static class Play
 {
-    public static void Start(int scene, int level = 0, bool saved = false)
+    public static void Start(int scene, int level = 0)
     {
         SaverXML.file_steam = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         CAMScript.Level_Index = level;
         Goold.MyGoold = 0;
-        if (saved)
-        {
-            SaverXML.Save_XLM();
-        }
         CAMScript.halal = false;
         CAMScript.NyKonyvGUI = false;
         CAMScript.LovecraftSzoveg = string.Empty;

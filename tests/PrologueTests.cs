@@ -4,13 +4,17 @@ using Xunit;
 public class PrologueTests
 {
     [Fact]
-    public void TheBookOpensTheGateAndThePentagramLeadsToLevelZero()
+    public void PlayStartsThePrologueWhoseBookOpensTheGateToLevelZero()
     {
         Play.Start(0);
         Play.Click("New Game");
         Play.Frames(1);
         Play.Click("Play");
         Play.Frames(1);
+        Assert.NotNull(Play.Find("Camera"));
+        Assert.NotNull(Play.Find("lovecraft2"));
+        Assert.Null(Play.Find("Story"));
+        Assert.True(Play.Drawn("„It really was a dream. \nBut now... \nAm I awake now? \nMy work...\nI must to finish my work.”"));
         Assert.True(Play.Drawn("ForgTexture"));
         Assert.True(Play.Drawn("EpelmCS"));
 

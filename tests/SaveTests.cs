@@ -35,12 +35,15 @@ public class ContinueTests
         Play.Start(0);
         Assert.True(File.Exists(SaverXML.file_steam));
 
-        Play.Start(0, level: 2, saved: true);
+        CAMScript.Level_Index = 2;
+        Goold.MyGoold = 5;
+        SaverXML.Save_XLM();
         CAMScript.Level_Index = 0;
         Goold.MyGoold = 0;
         UnityEngine.Engine.Load(0);
         Play.Frames(1);
         Assert.Equal(2, CAMScript.Level_Index);
+        Assert.Equal(5, Goold.MyGoold);
         Play.Click("Continue");
         Play.Frames(1);
         Assert.NotNull(Play.Find("Block_1_5"));
