@@ -31,7 +31,7 @@ public class BookV : MonoBehaviour
             VegBlock.SetActive(true);
             // The exit and every spawn below pick a random position from KBlock_list. An empty
             // list throws here.
-            VegBlock.transform.position = CAMScript.KBlock_list[(int)Random.Range(0f, CAMScript.KBlock_list.Count)];
+            VegBlock.transform.position = CAMScript.KBlock_list[Random.Range(0, CAMScript.KBlock_list.Count)];
             Konyv_felszedve = true;
             // Level index n gives n+1 shadows, so level 0 spawns 1 and level 3 spawns 4. CAMScript
             // destroys them when the level changes.
@@ -42,7 +42,7 @@ public class BookV : MonoBehaviour
                 arnyalakok[i] = Instantiate(Arnyalak);
 
                 arnyalakok[i].SetActive(true);
-                arnyalakok[i].transform.position = CAMScript.KBlock_list[(int)Random.Range(0f, CAMScript.KBlock_list.Count)];
+                arnyalakok[i].transform.position = CAMScript.KBlock_list[Random.Range(0, CAMScript.KBlock_list.Count)];
             }
             if (CAMScript.Level_Index == 0)
             {
@@ -51,7 +51,7 @@ public class BookV : MonoBehaviour
             if (CAMScript.Level_Index == 3)
             {
                 Carnby.SetActive(true);
-                Carnby.transform.position = CAMScript.KBlock_list[(int)Random.Range(0f, CAMScript.KBlock_list.Count)];
+                Carnby.transform.position = CAMScript.KBlock_list[Random.Range(0, CAMScript.KBlock_list.Count)];
             }
 
 

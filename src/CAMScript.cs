@@ -316,9 +316,9 @@ public class CAMScript : MonoBehaviour {
                 Terkep_.SetActive(true);
                 // Reads KBlock_list filled by CreateLevel just above, so it must stay after the
                 // build. The list needs at least one entry.
-                Terkep_.transform.position = KBlock_list[(int)Random.Range(0f, KBlock_list.Count)];
+                Terkep_.transform.position = KBlock_list[Random.Range(0, KBlock_list.Count)];
                 Szem_.SetActive(true);
-                Szem_.transform.position = KBlock_list[(int)Random.Range(0f, KBlock_list.Count)];
+                Szem_.transform.position = KBlock_list[Random.Range(0, KBlock_list.Count)];
                 TerkepCam.SetActive(false);
                 SzemCam.SetActive(false);
         }
@@ -337,7 +337,7 @@ public class CAMScript : MonoBehaviour {
         {
             Goold.MyGoold += 1;
         }
-        if (Input.GetKeyDown(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape) && !gameover)
         {
             // Escape toggles between paused (0) and running (1). The pause menu is drawn whenever
             // the time scale is 0.

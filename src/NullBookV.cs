@@ -21,6 +21,10 @@ public class NullBookV : MonoBehaviour {
     /// </summary>
     void OnMouseDown()
     {
+        if (!Ren.enabled)
+        {
+            return;
+        }
         a_source.Play();
         CAMScript.NyKonyvGUI = true;
         pentagram.SetActive(true);

@@ -20,6 +20,12 @@ namespace UnityEngine
         {
             return min + (float)generator.NextDouble() * (max - min);
         }
+
+        /// <summary>The maximum is excluded; an empty range gives min.</summary>
+        public static int Range(int min, int max)
+        {
+            return min + generator.Next(max - min);
+        }
     }
 
     public enum KeyCode
