@@ -186,7 +186,7 @@ public class Block : MonoBehaviour
                 if (Block_Elhelyezked == Block_E_Tipusok.falnal)
                 {
                     // Random.Range with int arguments excludes the maximum, so any index is in range.
-                    GameObject go = (GameObject)Instantiate(Bolck_object_szoba_Falnal[Random.Range(0, Bolck_object_szoba_Falnal.Length)]);
+                    GameObject go = Instantiate(Bolck_object_szoba_Falnal[Random.Range(0, Bolck_object_szoba_Falnal.Length)]);
 
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
@@ -196,14 +196,14 @@ public class Block : MonoBehaviour
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Sarok)
                 {
-                    GameObject go = (GameObject)Instantiate(Bolck_object_szoba_Sarok[Random.Range(0, Bolck_object_szoba_Sarok.Length)]);
+                    GameObject go = Instantiate(Bolck_object_szoba_Sarok[Random.Range(0, Bolck_object_szoba_Sarok.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
                     go.transform.eulerAngles = new Vector3(0, xx, 0f);
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Fullos)
                 {
-                    GameObject go = (GameObject)Instantiate(Bolck_object_szoba_Fullos[Random.Range(0, Bolck_object_szoba_Fullos.Length)]);
+                    GameObject go = Instantiate(Bolck_object_szoba_Fullos[Random.Range(0, Bolck_object_szoba_Fullos.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
                     go.transform.eulerAngles = new Vector3(0, xx, 0f);
@@ -219,7 +219,7 @@ public class Block : MonoBehaviour
             {
                 if (Block_Elhelyezked == Block_E_Tipusok.falnal && Bolck_object_pince_Falnal.Length != 0)
                 {
-                    GameObject go = (GameObject)Instantiate(Bolck_object_pince_Falnal[Random.Range(0, Bolck_object_pince_Falnal.Length)]);
+                    GameObject go = Instantiate(Bolck_object_pince_Falnal[Random.Range(0, Bolck_object_pince_Falnal.Length)]);
 
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
@@ -227,21 +227,21 @@ public class Block : MonoBehaviour
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Sarok && Bolck_object_pince_Sarok.Length != 0)
                 {
-                    GameObject go = (GameObject)Instantiate(Bolck_object_pince_Sarok[Random.Range(0, Bolck_object_pince_Sarok.Length)]);
+                    GameObject go = Instantiate(Bolck_object_pince_Sarok[Random.Range(0, Bolck_object_pince_Sarok.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
                     go.transform.eulerAngles = new Vector3(0, xx, 0f);
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Fullos && Bolck_object_pince_Fullos.Length != 0)
                 {
-                    GameObject go = (GameObject)Instantiate(Bolck_object_pince_Fullos[Random.Range(0, Bolck_object_pince_Fullos.Length)]);
+                    GameObject go = Instantiate(Bolck_object_pince_Fullos[Random.Range(0, Bolck_object_pince_Fullos.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
                     go.transform.eulerAngles = new Vector3(0, xx, 0f);
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Fojosoban && Bolck_object_pince_Fojosoban.Length != 0)
                 {
-                    GameObject go = (GameObject)Instantiate(Bolck_object_pince_Fojosoban[Random.Range(0, Bolck_object_pince_Fojosoban.Length)]);
+                    GameObject go = Instantiate(Bolck_object_pince_Fojosoban[Random.Range(0, Bolck_object_pince_Fojosoban.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
                     go.transform.eulerAngles = new Vector3(0, xx, 0f);
@@ -249,7 +249,7 @@ public class Block : MonoBehaviour
                 if (Block_Elhelyezked == Block_E_Tipusok.beugro && Bolck_object_pince_Beugro.Length != 0)
                 {
 
-                    GameObject go = (GameObject)Instantiate(Bolck_object_pince_Beugro[Random.Range(0, Bolck_object_pince_Beugro.Length)]);
+                    GameObject go = Instantiate(Bolck_object_pince_Beugro[Random.Range(0, Bolck_object_pince_Beugro.Length)]);
 
                     go.transform.parent = transform;
                     go.transform.position = transform.position;

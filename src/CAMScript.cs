@@ -147,7 +147,7 @@ public class CAMScript : MonoBehaviour {
                 ////TextúraKezelés////
                 if (Cel.b == 0f || Cel.b == 50f)
                 {                    
-                    GameObject go = (GameObject)Instantiate(BlockObjrc);
+                    GameObject go = Instantiate(BlockObjrc);
                     go.transform.parent = Level.transform;
                     go.name = "Block_" + x + "_" + y;
 
@@ -228,7 +228,7 @@ public class CAMScript : MonoBehaviour {
                 ///NormalBlock////
                 if (Cel.b == 255)
                 {
-                    GameObject go2 = (GameObject)Instantiate(NBlockObjrc);
+                    GameObject go2 = Instantiate(NBlockObjrc);
                     go2.transform.parent = Level.transform;
                     go2.name = "NBlock_" + x + "_" + y;
 
@@ -236,7 +236,7 @@ public class CAMScript : MonoBehaviour {
                 }
                 if (Cel.r == 100 && Cel.g == 0 && Cel.b == 0)
                 {
-                    GameObject go3 = (GameObject)Instantiate(AjtoBlockObjrc);
+                    GameObject go3 = Instantiate(AjtoBlockObjrc);
                     go3.transform.parent = Level.transform;
                     go3.name = "Ajto_" + x + "_" + y;
 

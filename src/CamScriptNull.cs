@@ -39,7 +39,7 @@ public class CamScriptNull : MonoBehaviour {
         //tablanagysag
         int ButtonS = (int)((Screen.height * (0.15f)) + 2);
         //alsotabla
-        int NewBox = (int)Screen.height - (int)(Screen.height * 0.15f);
+        int NewBox = Screen.height - (int)(Screen.height * 0.15f);
         //gui,toolok meretezese
         ToolGS.box.fontSize = ButtonS / 2;
         ToolGS.button.fontSize = ButtonS / 4;
