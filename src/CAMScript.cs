@@ -284,7 +284,7 @@ public class CAMScript : MonoBehaviour {
                 }
             }
             BookV.arnyalakok = null;
-            SaverXML.Save_XLM();//---------------------ment------------
+            SaverXML.Save_XML();//---------------------ment------------
             KonyvObj.transform.position = new Vector3(0, 0, 0);
             VegBlock.transform.position = new Vector3(0, 0, 0);
             VegBlock.SetActive(false);

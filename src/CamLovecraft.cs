@@ -51,7 +51,7 @@ public class CamLovecraft : MonoBehaviour
                 CAMScript.Level_Index = 0;
                 // Must follow the reset above; saving first would store the finished level and
                 // offer Continue into a completed game.
-                SaverXML.Save_XLM();
+                SaverXML.Save_XML();
                 menuCam.SetActive(true);
                 gameObject.SetActive(false);
             }

@@ -48,7 +48,7 @@ public class Menu : MonoBehaviour {
         else
         {
             // No save yet, so one is written with the current static values.
-            SaverXML.Save_XLM();
+            SaverXML.Save_XML();
         }
 	}
 	

@@ -10,7 +10,7 @@ public class SaverXML : MonoBehaviour
     /// Computed once in the static initializer; the save always goes to Lovecraft.XML in
     /// persistentDataPath.
     /// </summary>
-    public static string file_steam=Application.persistentDataPath+Path.AltDirectorySeparatorChar+ "Lovecraft.XML";
+    public static string file_path=Application.persistentDataPath+Path.AltDirectorySeparatorChar+ "Lovecraft.XML";
     static FileInfo fajl;
     static XmlDocument Xml_doc = new XmlDocument();
     static XmlWriterSettings fragmentSettings;
@@ -21,7 +21,7 @@ public class SaverXML : MonoBehaviour
     /// </summary>
     public static void Beallitasok_()//meghívni egyszer
     {
-        fajl = new FileInfo(file_steam);
+        fajl = new FileInfo(file_path);
         fragmentSettings = new XmlWriterSettings();
         fragmentSettings.ConformanceLevel = ConformanceLevel.Fragment;
         fragmentSettings.Indent = true;
@@ -43,15 +43,15 @@ public class SaverXML : MonoBehaviour
         }
     }
 
-    public static void Save_XLM()
+    public static void Save_XML()
     {
-        Debug.Log(file_steam);
+        Debug.Log(file_path);
         fragmentSettings = new XmlWriterSettings();
         fragmentSettings.ConformanceLevel = ConformanceLevel.Fragment;
         fragmentSettings.Indent = true;
         fragmentSettings.OmitXmlDeclaration = false;
         // FileMode.Create truncates, so each save fully replaces the previous one.
-        using (fajl_xml = new FileStream(file_steam, FileMode.Create, FileAccess.Write))
+        using (fajl_xml = new FileStream(file_path, FileMode.Create, FileAccess.Write))
         {
             using (XmlWriter Xml_writer = XmlWriter.Create(fajl_xml, fragmentSettings))
             {
@@ -77,7 +77,7 @@ public class SaverXML : MonoBehaviour
     public static void  Load_Builder_XML()
     {
         Xml_doc.XmlResolver = null;
-        using (fajl_xml = new FileStream(file_steam, FileMode.Open, FileAccess.Read))
+        using (fajl_xml = new FileStream(file_path, FileMode.Open, FileAccess.Read))
         {
             Xml_doc.Load(fajl_xml);
         }

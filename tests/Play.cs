@@ -7,7 +7,7 @@ static class Play
 {
     public static void Start(int scene, int level = 0)
     {
-        SaverXML.file_steam = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        SaverXML.file_path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         CAMScript.Level_Index = level;
         Goold.MyGoold = 0;
         CAMScript.halal = false;

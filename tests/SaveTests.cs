@@ -8,13 +8,13 @@ public class SaveTests
     [Fact]
     public void SaveWritesLevelAndGoldAndLoadReadsThemBack()
     {
-        SaverXML.file_steam = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        SaverXML.file_path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         SaverXML.Beallitasok_();
         Assert.False(SaverXML.control());
 
         CAMScript.Level_Index = 3;
         Goold.MyGoold = 7;
-        SaverXML.Save_XLM();
+        SaverXML.Save_XML();
         SaverXML.Beallitasok_();
         Assert.True(SaverXML.control());
 
@@ -23,7 +23,7 @@ public class SaveTests
         SaverXML.Load_Builder_XML();
         Assert.Equal(3, CAMScript.Level_Index);
         Assert.Equal(7, Goold.MyGoold);
-        File.Delete(SaverXML.file_steam);
+        File.Delete(SaverXML.file_path);
     }
 }
 
@@ -33,11 +33,11 @@ public class ContinueTests
     public void MenuLoadsTheSaveAndContinueOpensTheSavedLevel()
     {
         Play.Start(0);
-        Assert.True(File.Exists(SaverXML.file_steam));
+        Assert.True(File.Exists(SaverXML.file_path));
 
         CAMScript.Level_Index = 2;
         Goold.MyGoold = 5;
-        SaverXML.Save_XLM();
+        SaverXML.Save_XML();
         CAMScript.Level_Index = 0;
         Goold.MyGoold = 0;
         UnityEngine.Engine.Load(0);
