@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds flags only. No code shown here reads them.
+/// Holds flags only. No script reads them.
 /// </summary>
 public class BlockTargy : MonoBehaviour {
 

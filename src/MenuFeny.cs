@@ -5,7 +5,7 @@ public class MenuFeny : MonoBehaviour {
 	public static bool menuStart;
 	
 	/// <summary>
-	/// Not called from shown code; it has to be triggered elsewhere, e.g. by name from an animation
+	/// No script calls it; it is triggered by name, e.g. from an animation
 	/// event or SendMessage.
 	/// </summary>
 	void SartMenu () {
