@@ -11,7 +11,7 @@ public class Avatar : MonoBehaviour
 
     public static int Megy;
     public static bool Fut;
-    public static bool Megy_bolck;
+    public static bool Megy_block;
 
     public float tavolsag;
     public Rigidbody rb;
@@ -129,7 +129,7 @@ public class Avatar : MonoBehaviour
                 {
                     Padlo.Target = transform.position;
                     
-                    Megy_bolck = true;
+                    Megy_block = true;
                 }
                 
                 elosopos = transform.position;

@@ -160,19 +160,19 @@ public class Block : MonoBehaviour
         }
 
         // Orientation becomes a Y rotation in degrees: Elore 0, Jobra 90, Hatra 180, Balra 270.
-        float xx = 0f;
+        float forgatas = 0f;
 
         if (orientacio == Block_Orientacio.Jobra)
         {
-            xx = 90f;
+            forgatas = 90f;
         }
         if (orientacio == Block_Orientacio.Hatra)
         {
-            xx = 180f;
+            forgatas = 180f;
         }
         if (orientacio == Block_Orientacio.Balra)
         {
-            xx = 270f;
+            forgatas = 270f;
         }
 
         // The float is truncated toward zero, so values in (-1, 0) also count. A prop is placed
@@ -192,21 +192,21 @@ public class Block : MonoBehaviour
                     go.transform.position = transform.position;
                     // The prop is parented first and then placed at the block origin, so it moves
                     // with the block and is destroyed along with the level.
-                    go.transform.eulerAngles = new Vector3(0, xx, 0f);
+                    go.transform.eulerAngles = new Vector3(0, forgatas, 0f);
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Sarok)
                 {
                     GameObject go = Instantiate(Bolck_object_szoba_Sarok[Random.Range(0, Bolck_object_szoba_Sarok.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
-                    go.transform.eulerAngles = new Vector3(0, xx, 0f);
+                    go.transform.eulerAngles = new Vector3(0, forgatas, 0f);
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Fullos)
                 {
                     GameObject go = Instantiate(Bolck_object_szoba_Fullos[Random.Range(0, Bolck_object_szoba_Fullos.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
-                    go.transform.eulerAngles = new Vector3(0, xx, 0f);
+                    go.transform.eulerAngles = new Vector3(0, forgatas, 0f);
                 }
 
 
@@ -223,28 +223,28 @@ public class Block : MonoBehaviour
 
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
-                    go.transform.eulerAngles = new Vector3(0, xx, 0f);
+                    go.transform.eulerAngles = new Vector3(0, forgatas, 0f);
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Sarok && Bolck_object_pince_Sarok.Length != 0)
                 {
                     GameObject go = Instantiate(Bolck_object_pince_Sarok[Random.Range(0, Bolck_object_pince_Sarok.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
-                    go.transform.eulerAngles = new Vector3(0, xx, 0f);
+                    go.transform.eulerAngles = new Vector3(0, forgatas, 0f);
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Fullos && Bolck_object_pince_Fullos.Length != 0)
                 {
                     GameObject go = Instantiate(Bolck_object_pince_Fullos[Random.Range(0, Bolck_object_pince_Fullos.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
-                    go.transform.eulerAngles = new Vector3(0, xx, 0f);
+                    go.transform.eulerAngles = new Vector3(0, forgatas, 0f);
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.Fojosoban && Bolck_object_pince_Fojosoban.Length != 0)
                 {
                     GameObject go = Instantiate(Bolck_object_pince_Fojosoban[Random.Range(0, Bolck_object_pince_Fojosoban.Length)]);
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
-                    go.transform.eulerAngles = new Vector3(0, xx, 0f);
+                    go.transform.eulerAngles = new Vector3(0, forgatas, 0f);
                 }
                 if (Block_Elhelyezked == Block_E_Tipusok.beugro && Bolck_object_pince_Beugro.Length != 0)
                 {
@@ -253,7 +253,7 @@ public class Block : MonoBehaviour
 
                     go.transform.parent = transform;
                     go.transform.position = transform.position;
-                    go.transform.eulerAngles = new Vector3(0, xx, 0f);
+                    go.transform.eulerAngles = new Vector3(0, forgatas, 0f);
                 }
             }
         }

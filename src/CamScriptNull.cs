@@ -39,7 +39,7 @@ public class CamScriptNull : MonoBehaviour {
         //tablanagysag
         int ButtonS = (int)((Screen.height * (0.15f)) + 2);
         //alsotabla
-        int NewBox = Screen.height - (int)(Screen.height * 0.15f);
+        int GUI_posY = Screen.height - (int)(Screen.height * 0.15f);
         //gui,toolok meretezese
         ToolGS.box.fontSize = ButtonS / 2;
         ToolGS.button.fontSize = ButtonS / 4;
@@ -49,32 +49,32 @@ public class CamScriptNull : MonoBehaviour {
         GameGUI.button.fontSize = ButtonS / 6;
         GameGUI.label.fontSize = ButtonS / 6;
         //tabla
-        GUI.DrawTexture(new Rect(0, NewBox, Screen.width, ButtonS), ToolsTexture);
+        GUI.DrawTexture(new Rect(0, GUI_posY, Screen.width, ButtonS), ToolsTexture);
         //pont tabla
-        GUI.Box(new Rect(Screen.width - ((4 * ButtonS) + ((ButtonS - (ButtonS / 2.5f)) / 2)) + (ButtonS - 40), (NewBox + ButtonS / 5), ((2.5f * ButtonS) - (ButtonS / 2.5f)), (ButtonS - (ButtonS / 2.5f))), string.Empty + Goold.MyGoold, ToolGS.box);
+        GUI.Box(new Rect(Screen.width - ((4 * ButtonS) + ((ButtonS - (ButtonS / 2.5f)) / 2)) + (ButtonS - 40), (GUI_posY + ButtonS / 5), ((2.5f * ButtonS) - (ButtonS / 2.5f)), (ButtonS - (ButtonS / 2.5f))), string.Empty + Goold.MyGoold, ToolGS.box);
         // Icon is a square of 0.6*ButtonS, e.g. 0.6*164=98 px at a 1080 px screen.
-        GUI.DrawTexture(new Rect(Screen.width - (4 * ButtonS), (NewBox + ButtonS / 5), (ButtonS - (ButtonS / 2.5f)), (ButtonS - (ButtonS / 2.5f))), GoldDagon);
+        GUI.DrawTexture(new Rect(Screen.width - (4 * ButtonS), (GUI_posY + ButtonS / 5), (ButtonS - (ButtonS / 2.5f)), (ButtonS - (ButtonS / 2.5f))), GoldDagon);
         //konyvtabla
 
         if (BookV.Konyv_felszedve)
         {
             //konyv
-            GUI.DrawTexture(new Rect(Screen.width - ButtonS * 4.6f, (NewBox + ButtonS / 5), (ButtonS - (ButtonS / 2.5f)), (ButtonS - (ButtonS / 2.5f))), vegkonyv);
+            GUI.DrawTexture(new Rect(Screen.width - ButtonS * 4.6f, (GUI_posY + ButtonS / 5), (ButtonS - (ButtonS / 2.5f)), (ButtonS - (ButtonS / 2.5f))), vegkonyv);
             //konyv gomb
-            if (GUI.Button(new Rect(Screen.width - ButtonS * 4.6f, (NewBox + ButtonS / 5), (ButtonS - (ButtonS / 2.5f)), (ButtonS - (ButtonS / 2.5f))), string.Empty, ToolGS.button))
+            if (GUI.Button(new Rect(Screen.width - ButtonS * 4.6f, (GUI_posY + ButtonS / 5), (ButtonS - (ButtonS / 2.5f)), (ButtonS - (ButtonS / 2.5f))), string.Empty, ToolGS.button))
             {
                 CAMScript.NyKonyvGUI = true;
             }
         }
 
         //epelme:foglaltsag tabla
-        GUI.DrawTexture(new Rect(ButtonS / 4, (NewBox + 10), ButtonS / 1.5f, ButtonS - (ButtonS / 5)), EpelmStamina);
+        GUI.DrawTexture(new Rect(ButtonS / 4, (GUI_posY + 10), ButtonS / 1.5f, ButtonS - (ButtonS / 5)), EpelmStamina);
         //staminacsik
-        GUI.Box(new Rect((ButtonS / 4) + ButtonS / 1.5f - 2, NewBox + (ButtonS / 5) - 2, ((2 * ButtonS) + 4), ButtonS - (ButtonS / 2.5f) + 4), string.Empty, ToolGS.box);
+        GUI.Box(new Rect((ButtonS / 4) + ButtonS / 1.5f - 2, GUI_posY + (ButtonS / 5) - 2, ((2 * ButtonS) + 4), ButtonS - (ButtonS / 2.5f) + 4), string.Empty, ToolGS.box);
 
         // Bar width is Epelme percent of 2*ButtonS: at 50 and ButtonS 164 it is 164 px; 100 fills
         // 328 px.
-        GUI.DrawTexture(new Rect((ButtonS / 4) + ButtonS / 1.5f, (NewBox + (ButtonS / 5)), (2 * ButtonS / 100f) * Avatar.Epelme, (ButtonS / 5)), EpelmCS);
+        GUI.DrawTexture(new Rect((ButtonS / 4) + ButtonS / 1.5f, (GUI_posY + (ButtonS / 5)), (2 * ButtonS / 100f) * Avatar.Epelme, (ButtonS / 5)), EpelmCS);
         // Stamina bar sits one bar height below the Epelme bar, same 0-100 scale.
         GUI.DrawTexture(new Rect((ButtonS / 4) + ButtonS / 1.5f, (Screen.height - (ButtonS / 5) - (ButtonS / 5)), ((2 * ButtonS) / 100f) * Avatar.Stamina, ButtonS / 5), StaminaCS);
         //KONYV
@@ -103,7 +103,7 @@ public class CamScriptNull : MonoBehaviour {
 
 
         int HatarAd = ButtonS / 4;
-        GUI.DrawTexture(new Rect(Screen.width - ButtonS + (HatarAd), NewBox, ButtonS - HatarAd, ButtonS), ForgTexture);
+        GUI.DrawTexture(new Rect(Screen.width - ButtonS + (HatarAd), GUI_posY, ButtonS - HatarAd, ButtonS), ForgTexture);
 
 
         //pause menu

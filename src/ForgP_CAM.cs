@@ -40,20 +40,20 @@ public class ForgP_CAM : MonoBehaviour {
 
 	void OnGUI(){
 		int boxsz = (int)(Screen.height * 0.15f + 2);
-		int tbsy = (int)(Screen.height - (Screen.height * 0.15f));
+		int GUI_posY = (int)(Screen.height - (Screen.height * 0.15f));
 		int csk = boxsz / 4;
 		// Buttons appear only while no turn runs, so a turn can't be reversed midway.
 		if (forgat == 0){
-			if (GUI.Button(new Rect(Screen.width - boxsz + csk, tbsy, boxsz - csk, boxsz / 2),"", ToolGS.button))
+			if (GUI.Button(new Rect(Screen.width - boxsz + csk, GUI_posY, boxsz - csk, boxsz / 2),"", ToolGS.button))
 			{
 				forgat = 1;
 			}
-			if (GUI.Button(new Rect(Screen.width - boxsz + csk, tbsy + boxsz / 2, boxsz - csk, boxsz / 2),"", ToolGS.button))
+			if (GUI.Button(new Rect(Screen.width - boxsz + csk, GUI_posY + boxsz / 2, boxsz - csk, boxsz / 2),"", ToolGS.button))
 			{
 				forgat = 2;
 			}
 		}
 
-		GUI.DrawTexture(new Rect(Screen.width - boxsz + csk, tbsy, boxsz - csk, boxsz), ForgTexture);		
+		GUI.DrawTexture(new Rect(Screen.width - boxsz + csk, GUI_posY, boxsz - csk, boxsz), ForgTexture);		
 	}
 }

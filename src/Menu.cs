@@ -85,17 +85,17 @@ public class Menu : MonoBehaviour {
             }
 
             // Icon reflects the current listener volume; any value above 0 counts as on.
-            Texture2D a = AUDOFF;
+            Texture2D hang_ikon = AUDOFF;
 
             if (AudioListener.volume > 0)
             {
-                a = AUDON;
+                hang_ikon = AUDON;
             }
             else
             {
-                a = AUDOFF;
+                hang_ikon = AUDOFF;
             }
-            if (GUI.Button(new Rect(Screen.width-ButtonS, 0,  ButtonS,ButtonS*1.4f), a, Tool.button))
+            if (GUI.Button(new Rect(Screen.width-ButtonS, 0,  ButtonS,ButtonS*1.4f), hang_ikon, Tool.button))
             {
                 
                 // Toggling is all-or-nothing: a partial volume turns to 0, and off always returns

@@ -41,7 +41,7 @@ public class MovingTests
             Play.Find("lovecraft2").transform.position = new Vector3(5, 0, 25);
             Play.Frames(1);
         }
-        Assert.True(Avatar.Megy_bolck);
+        Assert.True(Avatar.Megy_block);
         Play.Frames(5);
         Assert.InRange(Play.Find("lovecraft2").transform.position.x, 5, 5.2f);
         Assert.True(Avatar.Epelme > 51);
